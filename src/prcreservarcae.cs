@@ -96,8 +96,6 @@ namespace GeneXus.Programs {
                 new Object[] {
                P00AK2_A2CAENA, P00AK2_A4CAEFA, P00AK2_A5CAEFVD, P00AK2_A6CAEDNro, P00AK2_A7CAEHNro, P00AK2_A8FEIDDocSerie
                }
-               , new Object[] {
-               }
             }
          );
       }
