@@ -57,7 +57,7 @@ namespace GeneXus.Programs {
             {
                // Numbers are parsed with "." as the decimal separator. The cast then truncates any
                // fraction.
-               aP0_EmpresaRUC = (long)(NumberUtil.Val( ((string)(args[0])), "."));
+               aP0_EmpresaRUC = (long)(NumberUtil.Val( args[0], "."));
             }
             else
             {
@@ -66,7 +66,7 @@ namespace GeneXus.Programs {
             string aP1_CAEUtilizadoTerminal;
             if ( 1 < args.Length )
             {
-               aP1_CAEUtilizadoTerminal = (string)(args[1]);
+               aP1_CAEUtilizadoTerminal = args[1];
             }
             else
             {
@@ -75,7 +75,7 @@ namespace GeneXus.Programs {
             short aP2_DGISucCod;
             if ( 2 < args.Length )
             {
-               aP2_DGISucCod = (short)(NumberUtil.Val( ((string)(args[2])), "."));
+               aP2_DGISucCod = (short)(NumberUtil.Val( args[2], "."));
             }
             else
             {
@@ -84,7 +84,7 @@ namespace GeneXus.Programs {
             short aP3_FEIDDocTipoCFE;
             if ( 3 < args.Length )
             {
-               aP3_FEIDDocTipoCFE = (short)(NumberUtil.Val( ((string)(args[3])), "."));
+               aP3_FEIDDocTipoCFE = (short)(NumberUtil.Val( args[3], "."));
             }
             else
             {
@@ -94,7 +94,7 @@ namespace GeneXus.Programs {
             DateTime aP4_CAEFA;
             if ( 4 < args.Length )
             {
-               aP4_CAEFA = (DateTime)cmdContext.localUtil.CToD( ((string)(args[4])), 2);
+               aP4_CAEFA = cmdContext.localUtil.CToD( args[4], 2);
             }
             else
             {
@@ -104,7 +104,7 @@ namespace GeneXus.Programs {
             DateTime aP5_CAEFVD;
             if ( 5 < args.Length )
             {
-               aP5_CAEFVD = (DateTime)cmdContext.localUtil.CToD( ((string)(args[5])), 2);
+               aP5_CAEFVD = cmdContext.localUtil.CToD( args[5], 2);
             }
             else
             {
@@ -113,7 +113,7 @@ namespace GeneXus.Programs {
             int aP6_CAEDNro;
             if ( 6 < args.Length )
             {
-               aP6_CAEDNro = (int)(NumberUtil.Val( ((string)(args[6])), "."));
+               aP6_CAEDNro = (int)(NumberUtil.Val( args[6], "."));
             }
             else
             {
@@ -122,7 +122,7 @@ namespace GeneXus.Programs {
             int aP7_CAEHNro;
             if ( 7 < args.Length )
             {
-               aP7_CAEHNro = (int)(NumberUtil.Val( ((string)(args[7])), "."));
+               aP7_CAEHNro = (int)(NumberUtil.Val( args[7], "."));
             }
             else
             {
@@ -131,7 +131,7 @@ namespace GeneXus.Programs {
             long aP8_CAENA;
             if ( 8 < args.Length )
             {
-               aP8_CAENA = (long)(NumberUtil.Val( ((string)(args[8])), "."));
+               aP8_CAENA = (long)(NumberUtil.Val( args[8], "."));
             }
             else
             {
@@ -140,7 +140,7 @@ namespace GeneXus.Programs {
             string aP9_FEIDDocSerie;
             if ( 9 < args.Length )
             {
-               aP9_FEIDDocSerie = (string)(args[9]);
+               aP9_FEIDDocSerie = args[9];
             }
             else
             {
@@ -149,7 +149,7 @@ namespace GeneXus.Programs {
             int aP10_FEIDDocNro;
             if ( 10 < args.Length )
             {
-               aP10_FEIDDocNro = (int)(NumberUtil.Val( ((string)(args[10])), "."));
+               aP10_FEIDDocNro = (int)(NumberUtil.Val( args[10], "."));
             }
             else
             {
@@ -159,7 +159,7 @@ namespace GeneXus.Programs {
             string aP11_FEError;
             if ( 11 < args.Length )
             {
-               aP11_FEError = (string)(args[11]);
+               aP11_FEError = args[11];
             }
             else
             {
@@ -186,7 +186,7 @@ namespace GeneXus.Programs {
          long aP0_EmpresaRUC;
          if ( 0 < args.Length )
          {
-            aP0_EmpresaRUC = (long)(NumberUtil.Val( ((string)(args[0])), "."));
+            aP0_EmpresaRUC = (long)(NumberUtil.Val( args[0], "."));
          }
          else
          {
@@ -195,7 +195,7 @@ namespace GeneXus.Programs {
          string aP1_CAEUtilizadoTerminal;
          if ( 1 < args.Length )
          {
-            aP1_CAEUtilizadoTerminal = (string)(args[1]);
+            aP1_CAEUtilizadoTerminal = args[1];
          }
          else
          {
@@ -204,7 +204,7 @@ namespace GeneXus.Programs {
          short aP2_DGISucCod;
          if ( 2 < args.Length )
          {
-            aP2_DGISucCod = (short)(NumberUtil.Val( ((string)(args[2])), "."));
+            aP2_DGISucCod = (short)(NumberUtil.Val( args[2], "."));
          }
          else
          {
@@ -213,7 +213,7 @@ namespace GeneXus.Programs {
          short aP3_FEIDDocTipoCFE;
          if ( 3 < args.Length )
          {
-            aP3_FEIDDocTipoCFE = (short)(NumberUtil.Val( ((string)(args[3])), "."));
+            aP3_FEIDDocTipoCFE = (short)(NumberUtil.Val( args[3], "."));
          }
          else
          {
@@ -222,7 +222,7 @@ namespace GeneXus.Programs {
          DateTime aP4_CAEFA;
          if ( 4 < args.Length )
          {
-            aP4_CAEFA = (DateTime)context.localUtil.CToD( ((string)(args[4])), 2);
+            aP4_CAEFA = context.localUtil.CToD( args[4], 2);
          }
          else
          {
@@ -231,7 +231,7 @@ namespace GeneXus.Programs {
          DateTime aP5_CAEFVD;
          if ( 5 < args.Length )
          {
-            aP5_CAEFVD = (DateTime)context.localUtil.CToD( ((string)(args[5])), 2);
+            aP5_CAEFVD = context.localUtil.CToD( args[5], 2);
          }
          else
          {
@@ -240,7 +240,7 @@ namespace GeneXus.Programs {
          int aP6_CAEDNro;
          if ( 6 < args.Length )
          {
-            aP6_CAEDNro = (int)(NumberUtil.Val( ((string)(args[6])), "."));
+            aP6_CAEDNro = (int)(NumberUtil.Val( args[6], "."));
          }
          else
          {
@@ -249,7 +249,7 @@ namespace GeneXus.Programs {
          int aP7_CAEHNro;
          if ( 7 < args.Length )
          {
-            aP7_CAEHNro = (int)(NumberUtil.Val( ((string)(args[7])), "."));
+            aP7_CAEHNro = (int)(NumberUtil.Val( args[7], "."));
          }
          else
          {
@@ -258,7 +258,7 @@ namespace GeneXus.Programs {
          long aP8_CAENA;
          if ( 8 < args.Length )
          {
-            aP8_CAENA = (long)(NumberUtil.Val( ((string)(args[8])), "."));
+            aP8_CAENA = (long)(NumberUtil.Val( args[8], "."));
          }
          else
          {
@@ -267,7 +267,7 @@ namespace GeneXus.Programs {
          string aP9_FEIDDocSerie;
          if ( 9 < args.Length )
          {
-            aP9_FEIDDocSerie = (string)(args[9]);
+            aP9_FEIDDocSerie = args[9];
          }
          else
          {
@@ -276,7 +276,7 @@ namespace GeneXus.Programs {
          int aP10_FEIDDocNro;
          if ( 10 < args.Length )
          {
-            aP10_FEIDDocNro = (int)(NumberUtil.Val( ((string)(args[10])), "."));
+            aP10_FEIDDocNro = (int)(NumberUtil.Val( args[10], "."));
          }
          else
          {
@@ -285,7 +285,7 @@ namespace GeneXus.Programs {
          string aP11_FEError;
          if ( 11 < args.Length )
          {
-            aP11_FEError = (string)(args[11]);
+            aP11_FEError = args[11];
          }
          else
          {
@@ -551,7 +551,7 @@ namespace GeneXus.Programs {
          scmdbuf = "";
          P00AI2_A169EmpresaRUC = new long[1] ;
          P00AI2_A1EmpresaId = new long[1] ;
-         AV17FechaHoraActual = (DateTime)(DateTime.MinValue);
+         AV17FechaHoraActual = DateTime.MinValue;
          AV16fechaActual = DateTime.MinValue;
          AV22USARCAEEXTERNO = "";
          GXt_char1 = "";
