@@ -491,10 +491,9 @@ namespace GeneXus.Programs {
          // Drops the time of day from the server clock. A server time of 14:35 yields the same
          // calendar day at 00:00.
          AV16fechaActual = context.localUtil.YMDToD( DateTimeUtil.Year( AV17FechaHoraActual), DateTimeUtil.Month( AV17FechaHoraActual), DateTimeUtil.Day( AV17FechaHoraActual));
-         GXt_char1 = AV22USARCAEEXTERNO;
-         new prcgetempresaparm(context ).execute(  AV15EmpresaId,  "USARCAEEXTERNO", out  GXt_char1) ;
+         new prcgetempresaparm(context ).execute(  AV15EmpresaId,  "USARCAEEXTERNO", out  AV22USARCAEEXTERNO) ;
          // Trimming lets a padded value such as "S " still match the comparison below.
-         AV22USARCAEEXTERNO = StringUtil.Trim( GXt_char1);
+         AV22USARCAEEXTERNO = StringUtil.Trim( AV22USARCAEEXTERNO);
          // Only a trimmed value of exactly "S" enables reservation. Any other value, including
          // empty, leaves the ref outputs as the caller passed them, the authorization date at
          // MinValue and the error empty.
@@ -504,11 +503,8 @@ namespace GeneXus.Programs {
             // them.
             if ( ( AV21FEIDDocTipoCFE < 200 ) )
             {
-               GXt_boolean2 = AV24CAEOK;
                // Clears the time again, so the reservation always receives a midnight value.
-               GXt_dtime3 = DateTimeUtil.ResetTime( AV16fechaActual ) ;
-               new prcreservarcae(context ).execute(  AV15EmpresaId,  AV21FEIDDocTipoCFE,  GXt_dtime3,  AV14DGISucCod,  AV13CAEUtilizadoTerminal, out  AV9CAEFA, out  AV10CAEFVD, out  AV8CAEDNro, out  AV11CAEHNro, out  AV12CAENA, out  AV20FEIDDocSerie, out  AV19FEIDDocNro, out  GXt_boolean2) ;
-               AV24CAEOK = GXt_boolean2;
+               new prcreservarcae(context ).execute(  AV15EmpresaId,  AV21FEIDDocTipoCFE,  DateTimeUtil.ResetTime( AV16fechaActual ),  AV14DGISucCod,  AV13CAEUtilizadoTerminal, out  AV9CAEFA, out  AV10CAEFVD, out  AV8CAEDNro, out  AV11CAEHNro, out  AV12CAENA, out  AV20FEIDDocSerie, out  AV19FEIDDocNro, out  AV24CAEOK) ;
                // The commit runs whether or not a range was reserved, and before the result is
                // checked. Whatever the reservation wrote through this context is committed under
                // this name.
@@ -554,8 +550,6 @@ namespace GeneXus.Programs {
          AV17FechaHoraActual = DateTime.MinValue;
          AV16fechaActual = DateTime.MinValue;
          AV22USARCAEEXTERNO = "";
-         GXt_char1 = "";
-         GXt_dtime3 = DateTime.MinValue;
          // The buffer order here, tax number then company id, must match the order in which
          // getResults writes them.
          pr_default = new DataStoreProvider(context, new areservarcaeterminal__default(),
@@ -580,15 +574,12 @@ namespace GeneXus.Programs {
       private long A1EmpresaId ;
       private long AV15EmpresaId ;
       private String scmdbuf ;
-      private String GXt_char1 ;
       private DateTime AV17FechaHoraActual ;
-      private DateTime GXt_dtime3 ;
       private DateTime AV10CAEFVD ;
       private DateTime AV16fechaActual ;
       private DateTime AV9CAEFA ;
       private bool AV26error ;
       private bool AV24CAEOK ;
-      private bool GXt_boolean2 ;
       private String AV13CAEUtilizadoTerminal ;
       private String AV20FEIDDocSerie ;
       private String AV18FEError ;
