@@ -397,7 +397,6 @@ namespace GeneXus.Programs {
          aP8_CAENA=this.AV12CAENA;
          aP9_FEIDDocSerie=this.AV20FEIDDocSerie;
          aP10_FEIDDocNro=this.AV19FEIDDocNro;
-         aP11_FEError=this.AV18FEError;
          return AV18FEError ;
       }
 
@@ -544,7 +543,6 @@ namespace GeneXus.Programs {
       /// </summary>
       public override void initialize( )
       {
-         scmdbuf = "";
          P00AI2_A169EmpresaRUC = new long[1] ;
          P00AI2_A1EmpresaId = new long[1] ;
          AV17FechaHoraActual = DateTime.MinValue;
@@ -573,7 +571,6 @@ namespace GeneXus.Programs {
       private long A169EmpresaRUC ;
       private long A1EmpresaId ;
       private long AV15EmpresaId ;
-      private String scmdbuf ;
       private DateTime AV17FechaHoraActual ;
       private DateTime AV10CAEFVD ;
       private DateTime AV16fechaActual ;
@@ -585,17 +582,9 @@ namespace GeneXus.Programs {
       private String AV18FEError ;
       private String AV22USARCAEEXTERNO ;
       private IGxDataStore dsDefault ;
-      private DateTime aP5_CAEFVD ;
-      private int aP6_CAEDNro ;
-      private int aP7_CAEHNro ;
-      private long aP8_CAENA ;
-      private String aP9_FEIDDocSerie ;
-      private int aP10_FEIDDocNro ;
       private IDataStoreProvider pr_default ;
       private long[] P00AI2_A169EmpresaRUC ;
       private long[] P00AI2_A1EmpresaId ;
-      private DateTime aP4_CAEFA ;
-      private String aP11_FEError ;
    }
 
    public class areservarcaeterminal__default : DataStoreHelperBase, IDataStoreHelper
