@@ -464,7 +464,7 @@ namespace GeneXus.Programs {
 
       void executePrivate( )
       {
-         AV29GXLvl1 = 0;
+         AV29EmpresaEncontrada = 0;
          /* Using cursor P00AI2 */
          pr_default.execute(0, new Object[] {AV25EmpresaRUC});
          // Reads every company row matching the tax number. If several rows match, the last one
@@ -473,14 +473,14 @@ namespace GeneXus.Programs {
          {
             A169EmpresaRUC = P00AI2_A169EmpresaRUC[0];
             A1EmpresaId = P00AI2_A1EmpresaId[0];
-            AV29GXLvl1 = 1;
+            AV29EmpresaEncontrada = 1;
             AV15EmpresaId = A1EmpresaId;
             pr_default.readNext(0);
          }
          pr_default.close(0);
          // When no company matches, the id becomes 0 and processing continues. The parameter
          // lookup below then runs for company 0.
-         if ( AV29GXLvl1 == 0 )
+         if ( AV29EmpresaEncontrada == 0 )
          {
             AV15EmpresaId = 0;
             AV26error = true;
@@ -562,7 +562,7 @@ namespace GeneXus.Programs {
 
       private short AV14DGISucCod ;
       private short AV21FEIDDocTipoCFE ;
-      private short AV29GXLvl1 ;
+      private short AV29EmpresaEncontrada ;
       private int AV8CAEDNro ;
       private int AV11CAEHNro ;
       private int AV19FEIDDocNro ;
